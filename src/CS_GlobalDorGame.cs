@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class CS_GlobalDorGame : MonoBehaviour {
+	
+	public static int gDotNumberCount;
+	public static int gDotImageId;
+	
+	
+	// Use this for initialization
+	void Start () {
+		
+		// Static fields outlive scenes, so the match game's shared state is cleared here too.
+		CS_GlobalMatchGame.gBuggyState = 0;
+		CS_GlobalMatchGame.gHelpPlateState = 0;
+		CS_GlobalMatchGame.gGameState = 0;
+		
+		gDotNumberCount = 0;
+		gDotImageId = 0;
+	}
+}

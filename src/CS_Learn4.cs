@@ -1,0 +1,106 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+/// <summary>
+/// Screen for lesson 4: same sequence as lesson 3 with a fourth item, hiding when lesson 3 or 5 is
+/// chosen.
+/// </summary>
+public class CS_Learn4 : MonoBehaviour {
+	public Transform bigGsp;
+	public GameObject BigGreenNumber;
+	public Transform L1sp;
+	public GameObject Dl1;
+	public Transform L2sp;
+	public GameObject Dl2;
+	public Transform L3sp;
+	public GameObject Dl3;
+	public Transform L4sp;
+	public GameObject Dl4;
+
+	private AudioSource audioComeIn;
+	private AudioSource audioSayNumber;
+	private int pCondition;
+
+	void Start () {
+		AudioSource[] audioSources;
+		audioSources = gameObject.GetComponents<AudioSource>();
+
+		// Entry sound must be the first AudioSource and the spoken number the second, or Start
+		// throws with fewer than two.
+		audioComeIn = audioSources[0];
+		audioSayNumber = audioSources[1];
+
+		pCondition = 0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Clearing gClickGreeny elsewhere is what lets this screen play its entry sounds; setting
+		// it here keeps other screens from also starting.
+		if( CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 4 ) {
+			Vector3 vt = new Vector3( 0f , 0f , 0f );
+			gameObject.transform.localPosition = vt;
+			if( pCondition == 0 ) {
+				audioComeIn.Play();
+				audioSayNumber.Play();
+				CS_learnGlobal.gClickGreeny = 1;
+				pCondition++;
+			}
+		}
+		if( CS_learnGlobal.gLearnId == 3 || CS_learnGlobal.gLearnId == 5 ) {
+			Vector3 vt = new Vector3( 20f , 0f , 0f );
+			gameObject.transform.localPosition = vt;
+			pCondition = 0;
+		}
+
+		// The big number spawns one frame after the sounds start, then pCondition 2 waits for
+		// gStartLnumber to reach 1.
+		if( pCondition == 1 ) {
+			GameObject pObj1 = Instantiate( BigGreenNumber , new Vector3( bigGsp.transform.position.x ,  bigGsp.transform.position.y , bigGsp.transform.position.z ) , transform.rotation ) as GameObject;
+			pCondition++;
+		}
+
+		if( pCondition == 2 && CS_learnGlobal.gStartLnumber == 1 ) {
+			audioComeIn.Play();
+			GameObject pObj1 = Instantiate( Dl1 , new Vector3( L1sp.transform.position.x ,  L1sp.transform.position.y , L1sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Invoke( "addNumber", 1f );
+			pCondition++;
+		}
+
+		if( pCondition == 3 && CS_learnGlobal.gStartLnumber == 2 ) {
+			audioComeIn.Play();
+			GameObject pObj2 = Instantiate( Dl2 , new Vector3( L2sp.transform.position.x ,  L2sp.transform.position.y , L2sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Invoke( "addNumber", 1f );
+			pCondition++;
+		}
+
+		// With gStartLnumber at 3, the fourth item follows a second later; e.g. items appear at 0,
+		// 1, 2 and 3 seconds after counting starts at 1.
+		if( pCondition == 4 && CS_learnGlobal.gStartLnumber == 3 ) {
+			audioComeIn.Play();
+			GameObject pObj2 = Instantiate( Dl3 , new Vector3( L3sp.transform.position.x ,  L3sp.transform.position.y , L3sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Invoke( "addNumber", 1f );
+			pCondition++;
+		}
+
+		if( pCondition == 5 && CS_learnGlobal.gStartLnumber == 4 ) {
+			audioComeIn.Play();
+			GameObject pObj2 = Instantiate( Dl4 , new Vector3( L4sp.transform.position.x ,  L4sp.transform.position.y , L4sp.transform.position.z ) , transform.rotation ) as GameObject;
+			// No Invoke on the last item, so gStartLnumber stops at 4 here.
+			pCondition = 500;
+		}
+
+
+	}
+
+
+	/// <summary>
+	/// Shared counter, so a pending Invoke from a screen just left can still move it forward.
+	/// </summary>
+	void addNumber() {
+		CS_learnGlobal.gStartLnumber++;
+	}
+
+}

@@ -1,0 +1,126 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+/// <summary>
+/// Screen for lesson 6: six items added a second apart after the big number, hidden when lesson 5
+/// or 7 is chosen.
+/// </summary>
+public class CS_Learn6 : MonoBehaviour {
+	public Transform bigGsp;
+	public GameObject BigGreenNumber;
+	public Transform L1sp;
+	public GameObject Dl1;
+	public Transform L2sp;
+	public GameObject Dl2;
+	public Transform L3sp;
+	public GameObject Dl3;
+	public Transform L4sp;
+	public GameObject Dl4;
+	public Transform L5sp;
+	public GameObject Dl5;
+	public Transform L6sp;
+	public GameObject Dl6;
+
+	private AudioSource audioComeIn;
+	private AudioSource audioSayNumber;
+	private int pCondition;
+
+	void Start () {
+		AudioSource[] audioSources;
+		audioSources = gameObject.GetComponents<AudioSource>();
+
+		// Requires two AudioSource components on this object; missing ones make Start throw and
+		// leave both fields null.
+		audioComeIn = audioSources[0];
+		audioSayNumber = audioSources[1];
+
+		pCondition = 0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// gClickGreeny is set to 1 after the entry sounds so the shared flag marks the screen as
+		// started; pCondition 0 keeps it from repeating.
+		if( CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 6 ) {
+			Vector3 vt = new Vector3( 0f , 0f , 0f );
+			gameObject.transform.localPosition = vt;
+			if( pCondition == 0 ) {
+				audioComeIn.Play();
+				audioSayNumber.Play();
+				CS_learnGlobal.gClickGreeny = 1;
+				pCondition++;
+			}
+		}
+		// Neighbour lessons reset this screen; a lesson further away leaves pCondition where it
+		// was.
+		if( CS_learnGlobal.gLearnId == 5 || CS_learnGlobal.gLearnId == 7 ) {
+			Vector3 vt = new Vector3( 20f , 0f , 0f );
+			gameObject.transform.localPosition = vt;
+			pCondition = 0;
+		}
+
+		// Runs for exactly one frame because pCondition moves to 2 straight after.
+		if( pCondition == 1 ) {
+			GameObject pObj1 = Instantiate( BigGreenNumber , new Vector3( bigGsp.transform.position.x ,  bigGsp.transform.position.y , bigGsp.transform.position.z ) , transform.rotation ) as GameObject;
+			pCondition++;
+		}
+
+		// Counting needs gStartLnumber set to 1 from outside; if it is already past 1 the sequence
+		// stalls at this step.
+		if( pCondition == 2 && CS_learnGlobal.gStartLnumber == 1 ) {
+			audioComeIn.Play();
+			GameObject pObj1 = Instantiate( Dl1 , new Vector3( L1sp.transform.position.x ,  L1sp.transform.position.y , L1sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Invoke( "addNumber", 1f );
+			pCondition++;
+		}
+
+		if( pCondition == 3 && CS_learnGlobal.gStartLnumber == 2 ) {
+			audioComeIn.Play();
+			GameObject pObj2 = Instantiate( Dl2 , new Vector3( L2sp.transform.position.x ,  L2sp.transform.position.y , L2sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Invoke( "addNumber", 1f );
+			pCondition++;
+		}
+
+		if( pCondition == 4 && CS_learnGlobal.gStartLnumber == 3 ) {
+			audioComeIn.Play();
+			GameObject pObj2 = Instantiate( Dl3 , new Vector3( L3sp.transform.position.x ,  L3sp.transform.position.y , L3sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Invoke( "addNumber", 1f );
+			pCondition++;
+		}
+
+		if( pCondition == 5 && CS_learnGlobal.gStartLnumber == 4 ) {
+			audioComeIn.Play();
+			GameObject pObj2 = Instantiate( Dl4 , new Vector3( L4sp.transform.position.x ,  L4sp.transform.position.y , L4sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Invoke( "addNumber", 1f );
+			pCondition++;
+		}
+
+		// Example: counter 1 at t = 0 gives item 1, then items 2 to 5 at t = 1 to 4 and item 6 at
+		// t = 5.
+		if( pCondition == 6 && CS_learnGlobal.gStartLnumber == 5 ) {
+			audioComeIn.Play();
+			GameObject pObj2 = Instantiate( Dl5 , new Vector3( L5sp.transform.position.x ,  L5sp.transform.position.y , L5sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Invoke( "addNumber", 1f );
+			pCondition++;
+		}
+
+		if( pCondition == 7 && CS_learnGlobal.gStartLnumber == 6 ) {
+			audioComeIn.Play();
+			GameObject pObj2 = Instantiate( Dl6 , new Vector3( L6sp.transform.position.x ,  L6sp.transform.position.y , L6sp.transform.position.z ) , transform.rotation ) as GameObject;
+			// No further Invoke, so the counter ends at 6 and the sequence stops at 500.
+			pCondition = 500;
+		}
+
+
+	}
+
+	/// <summary>
+	/// Invoked by its string name one second after each item but the last.
+	/// </summary>
+	void addNumber() {
+		CS_learnGlobal.gStartLnumber++;
+	}
+
+}
