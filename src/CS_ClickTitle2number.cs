@@ -30,7 +30,7 @@ public class CS_ClickTitle2number : MonoBehaviour {
 	   audio2.Play();
 		
 	   // Uses the marker's x and y but this object's z, so both aliens share its depth.
-	   GameObject number1 = Instantiate(alien1,  new Vector3(Alien1sp.transform.position.x,Alien1sp.transform.position.y,transform.position.z), transform.rotation) as GameObject;
+	   Instantiate(alien1,  new Vector3(Alien1sp.position.x,Alien1sp.position.y,transform.position.z), transform.rotation);
 	   // The second alien follows 0.3 seconds after the first.
 	   Invoke("Pop2", 0.3f);
 
@@ -46,6 +46,6 @@ public class CS_ClickTitle2number : MonoBehaviour {
 	void Pop2()
 	{
 		audio2.Play();
-		GameObject number2 = Instantiate(alien2,  new Vector3(Alien2sp.transform.position.x,Alien2sp.transform.position.y,transform.position.z), transform.rotation) as GameObject;
+		Instantiate(alien2,  new Vector3(Alien2sp.position.x,Alien2sp.position.y,transform.position.z), transform.rotation);
 	}
 }

@@ -21,10 +21,10 @@ public class CS_ClickandPop : MonoBehaviour {
 	//点击事件
 	void OnMouseDown () {
 	   audio1.Play();
-	  GameObject fx = Instantiate(effect,  new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+	  GameObject fx = Instantiate(effect, transform.position, transform.rotation);
 	   // This object is gone after 0.2 s and the effect after 1 s, so the effect outlives what was
 	   // tapped.
 	   Destroy (gameObject, 0.2f);
-	  Destroy (fx.gameObject, 1.0f);
+	  Destroy (fx, 1.0f);
 	}
 }

@@ -62,7 +62,7 @@ public class CS_Learn1 : MonoBehaviour {
 		if(pCondition == 1)
 		{
 			
-		GameObject bigNumber = Instantiate(BigGreenNumber,  new Vector3(bigGsp.transform.position.x,bigGsp.transform.position.y,bigGsp.transform.position.z), transform.rotation)as GameObject;
+		Instantiate(BigGreenNumber, bigGsp.position, transform.rotation);
 		pCondition = 2;
 		
 		}
@@ -76,7 +76,7 @@ public class CS_Learn1 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl1,  new Vector3(L1sp.transform.position.x,L1sp.transform.position.y,L1sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl1, L1sp.position, transform.rotation);
 				
 				
 				// 500 matches no branch, so the lesson idles until lesson id 10 or 2 returns it to

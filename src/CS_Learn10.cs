@@ -104,7 +104,7 @@ public class CS_Learn10 : MonoBehaviour {
 		if(pCondition == 1)
 		{
 			
-		GameObject bigNumber = Instantiate(BigGreenNumber,  new Vector3(bigGsp.transform.position.x,bigGsp.transform.position.y,bigGsp.transform.position.z), transform.rotation)as GameObject;
+		Instantiate(BigGreenNumber, bigGsp.position, transform.rotation);
 		pCondition = 2;
 		
 		}
@@ -120,7 +120,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl1,  new Vector3(L1sp.transform.position.x,L1sp.transform.position.y,L1sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl1, L1sp.position, transform.rotation);
 				
 				// After 1 s gStartLnumber goes up by one and the next step fires, so dot n appears
 				// about n-1 s after dot 1; dot 10 after about 9 s.
@@ -145,7 +145,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl2,  new Vector3(L2sp.transform.position.x,L2sp.transform.position.y,L2sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl2, L2sp.position, transform.rotation);
 				
 				Invoke("addNumber", 1.0f);
 				
@@ -168,7 +168,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl3,  new Vector3(L3sp.transform.position.x,L3sp.transform.position.y,L3sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl3, L3sp.position, transform.rotation);
 				
 				Invoke("addNumber", 1.0f);
 				
@@ -191,7 +191,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl4,  new Vector3(L4sp.transform.position.x,L4sp.transform.position.y,L4sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl4, L4sp.position, transform.rotation);
 				
 				Invoke("addNumber", 1.0f);
 				
@@ -214,7 +214,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl5,  new Vector3(L5sp.transform.position.x,L5sp.transform.position.y,L5sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl5, L5sp.position, transform.rotation);
 				
 				Invoke("addNumber", 1.0f);
 				
@@ -237,7 +237,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl6,  new Vector3(L6sp.transform.position.x,L6sp.transform.position.y,L6sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl6, L6sp.position, transform.rotation);
 				
 				Invoke("addNumber", 1.0f);
 				
@@ -260,7 +260,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl7,  new Vector3(L7sp.transform.position.x,L7sp.transform.position.y,L7sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl7, L7sp.position, transform.rotation);
 				
 				Invoke("addNumber", 1.0f);
 				
@@ -283,7 +283,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl8,  new Vector3(L8sp.transform.position.x,L8sp.transform.position.y,L8sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl8, L8sp.position, transform.rotation);
 				
 				Invoke("addNumber", 1.0f);
 				
@@ -306,7 +306,7 @@ public class CS_Learn10 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl9,  new Vector3(L9sp.transform.position.x,L9sp.transform.position.y,L9sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl9, L9sp.position, transform.rotation);
 				
 				Invoke("addNumber", 1.0f);
 				
@@ -330,7 +330,7 @@ public class CS_Learn10 : MonoBehaviour {
 					
 				
 				// The last dot schedules no addNumber, so gStartLnumber stays at 10.
-				GameObject dotNumber = Instantiate(Dl10,  new Vector3(L10sp.transform.position.x,L10sp.transform.position.y,L10sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl10, L10sp.position, transform.rotation);
 				
 				
 				pCondition = 500;

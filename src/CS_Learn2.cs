@@ -63,7 +63,7 @@ public class CS_Learn2 : MonoBehaviour {
 		if(pCondition == 1)
 		{
 			
-		GameObject bigNumber = Instantiate(BigGreenNumber,  new Vector3(bigGsp.transform.position.x,bigGsp.transform.position.y,bigGsp.transform.position.z), transform.rotation)as GameObject;
+		Instantiate(BigGreenNumber, bigGsp.position, transform.rotation);
 		pCondition = 2;
 		
 		}
@@ -77,7 +77,7 @@ public class CS_Learn2 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl1,  new Vector3(L1sp.transform.position.x,L1sp.transform.position.y,L1sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl1, L1sp.position, transform.rotation);
 				
 				// After 1 s gStartLnumber becomes 2, which releases dot 2 on the next frame.
 				Invoke("addNumber", 1.0f);
@@ -100,7 +100,7 @@ public class CS_Learn2 : MonoBehaviour {
 				audioComeIn.Play();
 					
 				
-				GameObject dotNumber = Instantiate(Dl2,  new Vector3(L2sp.transform.position.x,L2sp.transform.position.y,L2sp.transform.position.z), transform.rotation)as GameObject;
+				Instantiate(Dl2, L2sp.position, transform.rotation);
 				
 				
 				

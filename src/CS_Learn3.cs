@@ -57,7 +57,7 @@ public class CS_Learn3 : MonoBehaviour {
 		}
 
 		if( pCondition == 1 ) {
-			GameObject pObj1 = Instantiate( BigGreenNumber , new Vector3( bigGsp.transform.position.x ,  bigGsp.transform.position.y , bigGsp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( BigGreenNumber , bigGsp.position , transform.rotation );
 			pCondition++;
 		}
 
@@ -65,21 +65,21 @@ public class CS_Learn3 : MonoBehaviour {
 		// after the previous item.
 		if( pCondition == 2 && CS_learnGlobal.gStartLnumber == 1 ) {
 			audioComeIn.Play();
-			GameObject pObj1 = Instantiate( Dl1 , new Vector3( L1sp.transform.position.x ,  L1sp.transform.position.y , L1sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl1 , L1sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
 
 		if( pCondition == 3 && CS_learnGlobal.gStartLnumber == 2 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl2 , new Vector3( L2sp.transform.position.x ,  L2sp.transform.position.y , L2sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl2 , L2sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
 
 		if( pCondition == 4 && CS_learnGlobal.gStartLnumber == 3 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl3 , new Vector3( L3sp.transform.position.x ,  L3sp.transform.position.y , L3sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl3 , L3sp.position , transform.rotation );
 			// 500 matches no step, so Update spawns nothing more until a neighbouring lesson
 			// resets pCondition.
 			pCondition = 500;

@@ -58,20 +58,20 @@ public class CS_Learn4 : MonoBehaviour {
 		// The big number spawns one frame after the sounds start, then pCondition 2 waits for
 		// gStartLnumber to reach 1.
 		if( pCondition == 1 ) {
-			GameObject pObj1 = Instantiate( BigGreenNumber , new Vector3( bigGsp.transform.position.x ,  bigGsp.transform.position.y , bigGsp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( BigGreenNumber , bigGsp.position , transform.rotation );
 			pCondition++;
 		}
 
 		if( pCondition == 2 && CS_learnGlobal.gStartLnumber == 1 ) {
 			audioComeIn.Play();
-			GameObject pObj1 = Instantiate( Dl1 , new Vector3( L1sp.transform.position.x ,  L1sp.transform.position.y , L1sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl1 , L1sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
 
 		if( pCondition == 3 && CS_learnGlobal.gStartLnumber == 2 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl2 , new Vector3( L2sp.transform.position.x ,  L2sp.transform.position.y , L2sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl2 , L2sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
@@ -80,14 +80,14 @@ public class CS_Learn4 : MonoBehaviour {
 		// 1, 2 and 3 seconds after counting starts at 1.
 		if( pCondition == 4 && CS_learnGlobal.gStartLnumber == 3 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl3 , new Vector3( L3sp.transform.position.x ,  L3sp.transform.position.y , L3sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl3 , L3sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
 
 		if( pCondition == 5 && CS_learnGlobal.gStartLnumber == 4 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl4 , new Vector3( L4sp.transform.position.x ,  L4sp.transform.position.y , L4sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl4 , L4sp.position , transform.rotation );
 			// No Invoke on the last item, so gStartLnumber stops at 4 here.
 			pCondition = 500;
 		}

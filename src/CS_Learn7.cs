@@ -64,7 +64,7 @@ public class CS_Learn7 : MonoBehaviour {
 		}
 
 		if( pCondition == 1 ) {
-			GameObject pObj1 = Instantiate( BigGreenNumber , new Vector3( bigGsp.transform.position.x ,  bigGsp.transform.position.y , bigGsp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( BigGreenNumber , bigGsp.position , transform.rotation );
 			pCondition++;
 		}
 
@@ -72,35 +72,35 @@ public class CS_Learn7 : MonoBehaviour {
 		// the previous step's delayed increment.
 		if( pCondition == 2 && CS_learnGlobal.gStartLnumber == 1 ) {
 			audioComeIn.Play();
-			GameObject pObj1 = Instantiate( Dl1 , new Vector3( L1sp.transform.position.x ,  L1sp.transform.position.y , L1sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl1 , L1sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
 
 		if( pCondition == 3 && CS_learnGlobal.gStartLnumber == 2 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl2 , new Vector3( L2sp.transform.position.x ,  L2sp.transform.position.y , L2sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl2 , L2sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
 
 		if( pCondition == 4 && CS_learnGlobal.gStartLnumber == 3 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl3 , new Vector3( L3sp.transform.position.x ,  L3sp.transform.position.y , L3sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl3 , L3sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
 
 		if( pCondition == 5 && CS_learnGlobal.gStartLnumber == 4 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl4 , new Vector3( L4sp.transform.position.x ,  L4sp.transform.position.y , L4sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl4 , L4sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
 
 		if( pCondition == 6 && CS_learnGlobal.gStartLnumber == 5 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl5 , new Vector3( L5sp.transform.position.x ,  L5sp.transform.position.y , L5sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl5 , L5sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
@@ -109,7 +109,7 @@ public class CS_Learn7 : MonoBehaviour {
 		// later.
 		if( pCondition == 7 && CS_learnGlobal.gStartLnumber == 6 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl6 , new Vector3( L6sp.transform.position.x ,  L6sp.transform.position.y , L6sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl6 , L6sp.position , transform.rotation );
 			Invoke( "addNumber", 1f );
 			pCondition++;
 		}
@@ -117,7 +117,7 @@ public class CS_Learn7 : MonoBehaviour {
 		// With seven items the last appears about six seconds after the first.
 		if( pCondition == 8 && CS_learnGlobal.gStartLnumber == 7 ) {
 			audioComeIn.Play();
-			GameObject pObj2 = Instantiate( Dl7 , new Vector3( L7sp.transform.position.x ,  L7sp.transform.position.y , L7sp.transform.position.z ) , transform.rotation ) as GameObject;
+			Instantiate( Dl7 , L7sp.position , transform.rotation );
 			// 500 sits past every step number so nothing further spawns this showing.
 			pCondition = 500;
 		}

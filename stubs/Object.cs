@@ -5,12 +5,12 @@ namespace UnityEngine {
 
 		public string name { get; set; }
 
-		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
+		public static T Instantiate<T> (T original, Vector3 position, Quaternion rotation) where T : Object {
 			GameObject copy = new GameObject(original.name + "(Clone)");
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			PlayerLoop.Print(copy.name, "Instantiate at " + position);
-			return copy;
+			return copy as T;
 		}
 
 		public static void Destroy (Object obj, float t) {
