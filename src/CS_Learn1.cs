@@ -41,8 +41,7 @@ public class CS_Learn1 : MonoBehaviour {
 		if(CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 1)
 		{
 		
-			Vector3 newpos = new Vector3(0f,0f,0f);
-			transform.localPosition = newpos;
+			transform.localPosition = Vector3.zero;
 			
 			
 			if(pCondition == 0)
@@ -96,8 +95,7 @@ public class CS_Learn1 : MonoBehaviour {
 		if(CS_learnGlobal.gLearnId == 10 || CS_learnGlobal.gLearnId == 2)
 		{
 			
-			Vector3 newpos = new Vector3(20f,0f,0f);
-			transform.localPosition = newpos;
+			transform.localPosition = new Vector3(20f,0f,0f);
 			pCondition = 0;
 			Debug.Log("" + CS_learnGlobal.gClickGreeny + ":" + CS_learnGlobal.gLearnId );
 			

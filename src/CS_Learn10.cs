@@ -70,8 +70,7 @@ public class CS_Learn10 : MonoBehaviour {
 		if(CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 10)
 		{
 		
-			Vector3 newpos = new Vector3(0f,0f,0f);
-			transform.localPosition = newpos;
+			transform.localPosition = Vector3.zero;
 			
 			
 			if(pCondition == 0)
@@ -93,8 +92,7 @@ public class CS_Learn10 : MonoBehaviour {
 	if(CS_learnGlobal.gLearnId == 9 || CS_learnGlobal.gLearnId == 1)
 		{
 			
-			Vector3 newpos = new Vector3(20f,0f,0f);
-			transform.localPosition = newpos;
+			transform.localPosition = new Vector3(20f,0f,0f);
 			pCondition = 0;
 			
 		}

@@ -43,8 +43,7 @@ public class CS_Learn2 : MonoBehaviour {
 		if(CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 2)
 		{
 		
-			Vector3 newpos = new Vector3(0f,0f,0f);
-			transform.localPosition = newpos;
+			transform.localPosition = Vector3.zero;
 			
 			
 			if(pCondition == 0)
@@ -120,8 +119,7 @@ public class CS_Learn2 : MonoBehaviour {
 		if(CS_learnGlobal.gLearnId == 1 || CS_learnGlobal.gLearnId == 3)
 		{
 			
-			Vector3 newpos = new Vector3(20f,0f,0f);
-			transform.localPosition = newpos;
+			transform.localPosition = new Vector3(20f,0f,0f);
 			pCondition = 0;
 			
 		}

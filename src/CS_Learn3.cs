@@ -38,8 +38,7 @@ public class CS_Learn3 : MonoBehaviour {
 		// gClickGreeny is shared by all lesson screens; setting it to 1 makes this entry block run
 		// once until something resets it to 0.
 		if( CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 3 ) {
-			Vector3 vt = new Vector3( 0f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = Vector3.zero;
 			if( pCondition == 0 ) {
 				audioComeIn.Play();
 				audioSayNumber.Play();
@@ -50,8 +49,7 @@ public class CS_Learn3 : MonoBehaviour {
 		// Leaving via lesson 2 or 4 resets pCondition, so returning to lesson 3 replays sounds and
 		// spawns everything again.
 		if( CS_learnGlobal.gLearnId == 2 || CS_learnGlobal.gLearnId == 4 ) {
-			Vector3 vt = new Vector3( 20f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = new Vector3( 20f , 0f , 0f );
 			Debug.Log( "enter 3 hide" );
 			pCondition = 0;
 		}

@@ -40,8 +40,7 @@ public class CS_Learn4 : MonoBehaviour {
 		// Clearing gClickGreeny elsewhere is what lets this screen play its entry sounds; setting
 		// it here keeps other screens from also starting.
 		if( CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 4 ) {
-			Vector3 vt = new Vector3( 0f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = Vector3.zero;
 			if( pCondition == 0 ) {
 				audioComeIn.Play();
 				audioSayNumber.Play();
@@ -50,8 +49,7 @@ public class CS_Learn4 : MonoBehaviour {
 			}
 		}
 		if( CS_learnGlobal.gLearnId == 3 || CS_learnGlobal.gLearnId == 5 ) {
-			Vector3 vt = new Vector3( 20f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = new Vector3( 20f , 0f , 0f );
 			pCondition = 0;
 		}
 

@@ -42,8 +42,7 @@ public class CS_Learn5 : MonoBehaviour {
 		// Runs every frame while gClickGreeny is 0 and lesson 5 is current; only the pCondition 0
 		// case plays audio, so sounds start once.
 		if( CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 5 ) {
-			Vector3 vt = new Vector3( 0f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = Vector3.zero;
 			if( pCondition == 0 ) {
 				audioComeIn.Play();
 				audioSayNumber.Play();
@@ -54,8 +53,7 @@ public class CS_Learn5 : MonoBehaviour {
 		// Moving to x = 20 puts the screen aside; resetting pCondition here means spawned items
 		// from the last showing are not removed, only the sequence restarts.
 		if( CS_learnGlobal.gLearnId == 4 || CS_learnGlobal.gLearnId == 6 ) {
-			Vector3 vt = new Vector3( 20f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = new Vector3( 20f , 0f , 0f );
 			pCondition = 0;
 		}
 

@@ -44,8 +44,7 @@ public class CS_Learn6 : MonoBehaviour {
 		// gClickGreeny is set to 1 after the entry sounds so the shared flag marks the screen as
 		// started; pCondition 0 keeps it from repeating.
 		if( CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 6 ) {
-			Vector3 vt = new Vector3( 0f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = Vector3.zero;
 			if( pCondition == 0 ) {
 				audioComeIn.Play();
 				audioSayNumber.Play();
@@ -56,8 +55,7 @@ public class CS_Learn6 : MonoBehaviour {
 		// Neighbour lessons reset this screen; a lesson further away leaves pCondition where it
 		// was.
 		if( CS_learnGlobal.gLearnId == 5 || CS_learnGlobal.gLearnId == 7 ) {
-			Vector3 vt = new Vector3( 20f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = new Vector3( 20f , 0f , 0f );
 			pCondition = 0;
 		}
 

@@ -46,8 +46,7 @@ public class CS_Learn7 : MonoBehaviour {
 		// The entry block depends on both gClickGreeny being 0 and gLearnId being 7; with
 		// gClickGreeny already 1 the screen is neither placed nor started.
 		if( CS_learnGlobal.gClickGreeny == 0 && CS_learnGlobal.gLearnId == 7 ) {
-			Vector3 vt = new Vector3( 0f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = Vector3.zero;
 			if( pCondition == 0 ) {
 				audioComeIn.Play();
 				audioSayNumber.Play();
@@ -58,8 +57,7 @@ public class CS_Learn7 : MonoBehaviour {
 		// Hiding resets pCondition but does not cancel pending addNumber calls, so the shared
 		// counter may still rise after leaving.
 		if( CS_learnGlobal.gLearnId == 6 || CS_learnGlobal.gLearnId == 8 ) {
-			Vector3 vt = new Vector3( 20f , 0f , 0f );
-			gameObject.transform.localPosition = vt;
+			transform.localPosition = new Vector3( 20f , 0f , 0f );
 			pCondition = 0;
 		}
 

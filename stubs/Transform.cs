@@ -23,6 +23,8 @@ namespace UnityEngine {
 			this.z = z;
 		}
 
+		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
+
 		public override string ToString () {
 			return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z);
 		}

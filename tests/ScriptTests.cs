@@ -152,7 +152,7 @@ public class ScriptTests {
 		CS_learnGlobal.gStartLnumber = 0;
 		Frame();
 		string[] chosen = Run(() => { Program.Choose(n); Frame(); });
-		Assert.Equal(new Vector3(0f, 0f, 0f), screen.localPosition);
+		Assert.Equal(Vector3.zero, screen.localPosition);
 		Assert.Equal(new[] {
 			lesson.Name + ": AudioSource 0 Play",
 			lesson.Name + ": AudioSource 1 Play",
