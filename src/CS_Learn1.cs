@@ -57,7 +57,7 @@ public class CS_Learn1 : MonoBehaviour {
 	    }	
 		
 		
-		// Runs one frame after entry, so the big number spawns once per entry.
+		// Runs in the entry frame, so the big number spawns once per entry.
 		if(pCondition == 1)
 		{
 			

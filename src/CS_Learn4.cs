@@ -53,7 +53,7 @@ public class CS_Learn4 : MonoBehaviour {
 			pCondition = 0;
 		}
 
-		// The big number spawns one frame after the sounds start, then pCondition 2 waits for
+		// The big number spawns in the frame the sounds start, then pCondition 2 waits for
 		// gStartLnumber to reach 1.
 		if( pCondition == 1 ) {
 			Instantiate( BigGreenNumber , bigGsp.position , transform.rotation );

@@ -31,7 +31,7 @@ public class CS_Learn6 : MonoBehaviour {
 		audioSources = gameObject.GetComponents<AudioSource>();
 
 		// Requires two AudioSource components on this object; missing ones make Start throw and
-		// leave both fields null.
+		// leave audioSayNumber null.
 		audioComeIn = audioSources[0];
 		audioSayNumber = audioSources[1];
 

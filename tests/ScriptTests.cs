@@ -1,5 +1,6 @@
-// One test a job of src/: each script built and wired by the example's Scene, frames stepped
-// through the stand-in's player loop, and what it did read from the stand-in's printed lines.
+// A test for each thing the scripts of src/ do: each script built and wired by the example's
+// Scene, frames stepped through the stand-in's player loop, and what it did read from the
+// stand-in's printed lines.
 using System;
 using System.Globalization;
 using System.IO;
